@@ -1,0 +1,6 @@
+/// <summary>
+/// Has no members and is not used in the code shown.
+/// </summary>
+internal class EmptyMarker
+{
+}
