@@ -22,13 +22,15 @@ public class Player
 		Scenes.Register(_inputOptions);
 		Host.LoadScene("Opening");
 		Host.Step();
+		if(Host.CurrentScene != "Opening") Host.Step();
 	}
 
 	public bool IsQuit { get { return Host.QuitRequested; } }
 
 	/// <summary>
 	/// Carries out one command: A, D, S, M or Escape presses that key for a frame; "wait N" runs N
-	/// seconds; any other word clicks the button on screen whose click sends that function name.
+	/// seconds; any other word clicks the button on screen whose click sends that function name,
+	/// then runs a frame for the window buttons and half a second for the others.
 	/// </summary>
 	public string Do(string _inputCommand)
 	{
@@ -51,7 +53,9 @@ public class Player
 			UIButtonMessage _button = Buttons().LastOrDefault(x => x.functionName == _words[0]);
 			if(_button == null) return "no button '" + _words[0] + "' on screen" + Environment.NewLine + Describe();
 			_button.OnClick();
-			Host.Run(ButtonSeconds);
+			// A tap on a window is as quick as a key; other buttons take the time of a tap guard.
+			if(_button.functionName == "ClickBtnClose" || _button.functionName == "ClickBtnMin") Host.Step();
+			else Host.Run(ButtonSeconds);
 		}
 		if(Host.CurrentScene != _scene) Host.Step();
 		return Describe();
@@ -88,6 +92,7 @@ public class Player
 				_sb.Append("state: " + GameEngine.Instance.GetGameState());
 				_sb.Append(", front window: " + WindowsManager.Instance.GetCurrentWindowType());
 				_sb.Append(", time: " + LifeManager.Instance._gaugeFrontBar.GetComponent<UI2DSprite>().width + "/586");
+				_sb.Append(", folders: " + Host.Objects.Count(x => x.GetComponent<FolderPrefabBase>() != null));
 				if(FeverManager.Instance.GetFeverState() != FeverManager.FeverState.NotFever) _sb.Append(", fever: " + FeverManager.Instance.GetFeverState());
 				GameObject _hand = GameObject.Find("Hand");
 				if(_hand != null && IsShown(_hand)) _sb.Append(", hand: over " + (_hand.transform.localPosition.x < 0 ? "Min" : "Close"));

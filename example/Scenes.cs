@@ -215,7 +215,8 @@ public static class Scenes
 		_bar._labelRatio = Label(_game._objProgress, "Label Auto Progress");
 		_bar._maxValue = 400;
 
-		_game._objSpecialAds = Button(_hud, "Btn Special Ads", "ClickBtnSpecialAds", false);
+		// Shown over the result screen, so it sits beside the game panel rather than in it.
+		_game._objSpecialAds = Button(_inputRoot, "Btn Special Ads", "ClickBtnSpecialAds", false);
 		Label(_game._objSpecialAds, "Label Special Ads", "Watch an ad for 300 coins!", "광고 보고 300코인!");
 		_game._objBtnRecord = Button(_hud, "Btn Record", "ClickBtnRecord", false);
 		ImageChangerForBtn _changer = _game._objBtnRecord.AddComponent<ImageChangerForBtn>();

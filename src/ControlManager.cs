@@ -42,6 +42,7 @@ public class ControlManager : MonoBehaviour {
                             break;
                         case GameUI.Game:
                             if(ZALLELINPopupManager.Instance.GetCurrentPopupType() == PopupType.Static) { 
+                                UIContinueBase.Instance.Hide();
                                 GameEngine.Instance.InputContinue(false, GameEngine.ContType.NotCont);
                             }
                             else {

@@ -162,6 +162,7 @@ public class FeverManager : MonoBehaviour
 	void SetFeverTime(float _inputFeverTime)
 	{
 		Invoke("SetAfterFeverState", _inputFeverTime);
+		StartCoroutine("PlayCountDown", _inputFeverTime);
 	}
 
 

@@ -361,6 +361,7 @@ public class UIResultBase : MonoBehaviour
 		if(ItemManager.Instance.IsThemeIncludeItem(ZALLELINVarManager.Instance.SettingThemeIndex))
 		{
 			float _value = CoinManager.Instance.GetStageCoins() * 2;
+			_objThemeMom.sprite2D = _sprThemeMom;
 			MomManager.Instance.SetMomText(_value.ToString() + " COINS!");
 			CoinManager.IncreaseCoin(CoinManager.Instance.GetStageCoins());
 		}

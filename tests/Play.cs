@@ -40,11 +40,31 @@ public class Play
 	// Closes or minimises the front window rightly, n times.
 	public void Answer(int _inputCount)
 	{
-		for(int i = 0; i < _inputCount; i++) Do(WindowsManager.Instance.GetCurrentWindowType() == WindowType.Min ? "A" : "D");
+		for(int i = 0; i < _inputCount; i++) Tap(WindowsManager.Instance.GetCurrentWindowType());
+	}
+
+	// The keys work in the editor; on a device the player taps the window buttons.
+	void Tap(WindowType _inputType)
+	{
+		if(Application.platform == RuntimePlatform.WindowsEditor) Do(_inputType == WindowType.Min ? "A" : "D");
+		else Do(_inputType == WindowType.Min ? "ClickBtnMin" : "ClickBtnClose");
+	}
+
+	// A returning player's saved data, set before the game scene reads it.
+	public Play Prefs(string _inputKey, int _inputValue)
+	{
+		PlayerPrefs.SetInt(_inputKey, _inputValue);
+		return this;
+	}
+
+	// Saved data dated today, as the daily counters keep it.
+	public Play Today(string _inputKey, int _inputValue)
+	{
+		return Prefs(_inputKey + "Date", System.DateTime.Now.DayOfYear).Prefs(_inputKey, _inputValue);
 	}
 
 	public void Wrong()
 	{
-		Do(WindowsManager.Instance.GetCurrentWindowType() == WindowType.Min ? "D" : "A");
+		Tap(WindowsManager.Instance.GetCurrentWindowType() == WindowType.Min ? WindowType.Close : WindowType.Min);
 	}
 }
