@@ -28,10 +28,8 @@ public class JobTests
 	{
 		string _file = Path.GetTempFileName();
 		File.Delete(_file);
-		Play _first = new Play(new HostOptions { PrefsFile = _file }, "ClickBtnGotoGame", "ClickBtnPlayUITitle");
-		_first.Answer(12);
-		_first.Wrong();
-		_first.Do("ClickBtnCloseContinue");
+		Play _first = new Play(new HostOptions { PrefsFile = _file }, "ClickBtnGotoGame");
+		_first.Round(12);
 		string _coins = _first.Screen.Split("Label Coin: ")[1].Split('\n')[0];
 
 		Play _second = new Play(new HostOptions { PrefsFile = _file }, "wait 0.1");
@@ -132,9 +130,7 @@ public class JobTests
 	public void ContinueByCoinsGoesOnAfterTheCountdownPopup()
 	{
 		Play _play = Play.AtTitle().Prefs("Coin", 600);
-		_play.Do("ClickBtnPlayUITitle");
-		_play.Answer(5);
-		_play.Wrong();
+		_play.Lose(5);
 		_play.Do("ClickBtnContinueCoin");
 		Assert.Contains("popups: ContinueGame", _play.Screen);
 		Assert.Equal(100, CoinManager.GetCoin() - CoinManager.Instance.GetStageCoins());
@@ -148,9 +144,7 @@ public class JobTests
 	public void ContinueByCoinsIsRefusedWhenShort()
 	{
 		Play _play = Play.AtTitle();
-		_play.Do("ClickBtnPlayUITitle");
-		_play.Answer(5);
-		_play.Wrong();
+		_play.Lose(5);
 		_play.Do("ClickBtnContinueCoin");
 		Assert.Contains("popups: Static", _play.Screen);
 		_play.Do("wait 5");
@@ -161,9 +155,7 @@ public class JobTests
 	public void ContinueByVideo()
 	{
 		Play _play = Play.AtTitle();
-		_play.Do("ClickBtnPlayUITitle");
-		_play.Answer(5);
-		_play.Wrong();
+		_play.Lose(5);
 		_play.Do("ClickBtnContinue", "wait 3");
 		Assert.Contains("no ad shown for VideoContinue", _play.Log.ToString());
 		Assert.Contains("state: Playing", _play.Screen);
@@ -188,10 +180,7 @@ public class JobTests
 	public void ResultShowsDailyBonusAndPaysIt()
 	{
 		Play _play = Play.AtTitle().Today("TodayScoreSum", 490);
-		_play.Do("ClickBtnPlayUITitle");
-		_play.Answer(12);
-		_play.Wrong();
-		_play.Do("ClickBtnCloseContinue");
+		_play.Round(12);
 		Assert.Contains("Label Daily Bonus: NEXT BONUS: 498/500", _play.Screen);
 		Assert.Contains("Label Mom: ", _play.Screen);
 		_play.Do("wait 1");
@@ -206,10 +195,7 @@ public class JobTests
 	public void ResultOffersTheShareRewardOnTodaysBest()
 	{
 		Play _play = Play.AtTitle().Today("TodayPlayCount", 1);
-		_play.Do("ClickBtnPlayUITitle");
-		_play.Answer(3);
-		_play.Wrong();
-		_play.Do("ClickBtnCloseContinue");
+		_play.Round(3);
 		Assert.Contains("Label Reward Share: +200", _play.Screen);
 		Assert.Contains("Label Mom: Wow! Today / best score! / Get bonus!", _play.Screen);
 		int _coins = CoinManager.GetCoin();
@@ -223,10 +209,8 @@ public class JobTests
 	public void ResultUnlocksAchievementsAndOffersTheSpecialAd()
 	{
 		Play _play = Play.AtTitle().Prefs("BestScore", 160).Prefs("GamePlayCount", 9);
-		_play.Do("ClickBtnPlayUITitle");
-		_play.Answer(3);
-		_play.Wrong();
-		_play.Do("ClickBtnCloseContinue", "wait 1.5");
+		_play.Round(3);
+		_play.Do("wait 1.5");
 		Assert.Contains("ACHV_ID_BEST_150", ZALLELINGamePlatform.UnlockedAchvs);
 		Assert.Contains("Label Special Ads", _play.Screen);
 		_play.Do("ClickBtnSpecialAds");
@@ -257,10 +241,8 @@ public class JobTests
 	public void RatingPromptOnTheFifthRound()
 	{
 		Play _play = Play.AtTitle().Prefs("GamePlayCount", 4);
-		_play.Do("ClickBtnPlayUITitle");
-		_play.Answer(3);
-		_play.Wrong();
-		_play.Do("ClickBtnCloseContinue", "ClickBtnPlayUIResult");
+		_play.Round(3);
+		_play.Do("ClickBtnPlayUIResult");
 		Assert.Contains("popups: Rating", _play.Screen);
 		_play.Do("ClickBtnRateOnRatingPopup");
 		Assert.Contains("[OpenURL] http://studio.example/angrymother/rate.php", _play.Log.ToString());
@@ -349,9 +331,7 @@ public class JobTests
 		Assert.Contains("popups: Quit", _play.Screen);
 		_play.Do("Escape", "wait 0.5");
 		Assert.DoesNotContain("popups:", _play.Screen);
-		_play.Do("ClickBtnPlayUITitle");
-		_play.Answer(3);
-		_play.Wrong();
+		_play.Lose(3);
 		_play.Do("Escape", "wait 0.5");
 		Assert.Contains("[Result]", _play.Screen);
 		_play.Do("Escape", "wait 0.5");
@@ -431,10 +411,8 @@ public class JobTests
 	public void RoundLogIsWrittenWhenTheNextRoundStarts()
 	{
 		Play _play = Play.AtTitle();
-		_play.Do("ClickBtnPlayUITitle");
-		_play.Answer(4);
-		_play.Wrong();
-		_play.Do("ClickBtnCloseContinue", "ClickBtnPlayUIResult");
+		_play.Round(4);
+		_play.Do("ClickBtnPlayUIResult");
 		Assert.Matches(@"\[Log\] [12],,4,4,0,\d+,False,0", _play.Log.ToString());
 	}
 

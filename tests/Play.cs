@@ -63,6 +63,21 @@ public class Play
 		return Prefs(_inputKey + "Date", System.DateTime.Now.DayOfYear).Prefs(_inputKey, _inputValue);
 	}
 
+	// From the title: n right answers, then a wrong tap.
+	public void Lose(int _inputAnswers)
+	{
+		Do("ClickBtnPlayUITitle");
+		Answer(_inputAnswers);
+		Wrong();
+	}
+
+	// A whole round from the title to the result screen, turning down the continue.
+	public void Round(int _inputAnswers)
+	{
+		Lose(_inputAnswers);
+		Do("ClickBtnCloseContinue");
+	}
+
 	public void Wrong()
 	{
 		Tap(WindowsManager.Instance.GetCurrentWindowType() == WindowType.Min ? WindowType.Close : WindowType.Min);
