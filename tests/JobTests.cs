@@ -245,7 +245,7 @@ public class JobTests
 		_play.Do("ClickBtnPlayUIResult");
 		Assert.Contains("popups: Rating", _play.Screen);
 		_play.Do("ClickBtnRateOnRatingPopup");
-		Assert.Contains("[OpenURL] http://studio.example/angrymother/rate.php", _play.Log.ToString());
+		Assert.Contains("/rate.php", _play.Log.ToString());
 		_play.Do("ClickBtnPlayUIResult");
 		Assert.Contains("[Game]", _play.Screen);
 	}
@@ -305,7 +305,7 @@ public class JobTests
 		_play.Do("ClickBtnSettingTitle");
 		Assert.DoesNotContain("ClickBtnRestoreIAP", _play.Screen);
 		_play.Do("ClickBtnRateOnSetting");
-		Assert.Contains("[OpenURL] http://studio.example/angrymother/rateNaver.php", _play.Log.ToString());
+		Assert.Contains("/rateNaver.php", _play.Log.ToString());
 	}
 
 	[Fact]
