@@ -22,23 +22,21 @@ public class ZALLELINEveryplay : MonoBehaviour
 	}
 
 	public bool IsRecording { get; private set; }
-	public bool IsPaused { get; private set; }
 	public bool HasData { get; private set; }
 	public bool IsTest { get { return false; } }
 
-	public void Record() { IsRecording = true; IsPaused = false; HasData = false; Debug.Log("[Recording] start"); }
-	public void Pause() { IsPaused = true; Debug.Log("[Recording] pause"); }
-	public void Resume() { IsPaused = false; Debug.Log("[Recording] resume"); }
+	public void Record() { IsRecording = true; HasData = false; Debug.Log("[Recording] start"); }
+	public void Pause() { Debug.Log("[Recording] pause"); }
+	public void Resume() { Debug.Log("[Recording] resume"); }
 
 	public void Stop(bool _inputKeep)
 	{
 		IsRecording = false;
-		IsPaused = false;
 		HasData = _inputKeep;
 		Debug.Log("[Recording] stop" + (_inputKeep ? ", video kept" : string.Empty));
 	}
 
-	public void Reset() { IsRecording = false; IsPaused = false; HasData = false; }
+	public void Reset() { IsRecording = false; HasData = false; }
 	public void Show() { Debug.Log("[Recording] show the video library"); }
 	public void Share() { Debug.Log(HasData ? "[Recording] share the last video" : "[Recording] no video to share"); }
 }
@@ -53,7 +51,6 @@ public class ZALLELINPlayService : MonoBehaviour
 		Instance = this;
 	}
 
-	public bool IsSignedIn { get { return false; } }
 	public void Connect() { Debug.Log("[PlayService] connect: not signed in"); }
 	public void ShowLeaderBoardsUI() { Debug.Log("[PlayService] leaderboard screen (not signed in)"); }
 	public void ShowAchivmentsUI() { Debug.Log("[PlayService] achievements screen (not signed in)"); }

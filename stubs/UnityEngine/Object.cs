@@ -183,9 +183,6 @@ namespace UnityEngine
 				if(_parent != null) _parent._children.Add(this);
 			}
 		}
-
-		public int childCount { get { return _children.Count; } }
-		public Transform GetChild(int _inputIndex) { return _children[_inputIndex]; }
 	}
 
 	public sealed class Coroutine

@@ -33,7 +33,6 @@ namespace UnityEngine
 		public static void SetInt(string _inputKey, int _inputValue) { _ints[_inputKey] = _inputValue; Save(); }
 		public static string GetString(string _inputKey, string _inputDefault = "") { string _v; return _strings.TryGetValue(_inputKey, out _v) ? _v : _inputDefault; }
 		public static void SetString(string _inputKey, string _inputValue) { _strings[_inputKey] = _inputValue; Save(); }
-		public static bool HasKey(string _inputKey) { return _ints.ContainsKey(_inputKey) || _strings.ContainsKey(_inputKey); }
 		public static void DeleteAll() { _ints.Clear(); _strings.Clear(); Save(); }
 
 		public static void Save()

@@ -11,7 +11,6 @@ namespace UnityEngine
 		public Vector3(float _inputX, float _inputY, float _inputZ) { x = _inputX; y = _inputY; z = _inputZ; }
 		public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
 		public static Vector3 one { get { return new Vector3(1f, 1f, 1f); } }
-		public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
 	}
 
 	public struct Quaternion
@@ -67,7 +66,6 @@ namespace UnityEngine
 		public void ResetTrigger(string _inputName) { _triggers.Remove(_inputName); }
 		public bool IsTriggerSet(string _inputName) { return _triggers.Contains(_inputName); }
 		public void SetBool(string _inputName, bool _inputValue) { _bools[_inputName] = _inputValue; }
-		public bool GetBool(string _inputName) { bool _v; return _bools.TryGetValue(_inputName, out _v) && _v; }
 	}
 
 	// Prints what it would play.
@@ -89,9 +87,9 @@ namespace UnityEngine
 
 	public enum KeyCode { None, A, D, M, S, Escape }
 
-	public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android }
+	public enum RuntimePlatform { OSXEditor, WindowsEditor, IPhonePlayer, Android }
 
-	public enum SystemLanguage { English, Korean, Japanese, Unknown }
+	public enum SystemLanguage { English, Korean }
 }
 
 namespace UnityEngine.Audio
