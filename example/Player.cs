@@ -28,7 +28,8 @@ public class Player
 	public bool IsQuit { get { return Host.QuitRequested; } }
 
 	/// <summary>
-	/// Carries out one command: A, D, S, M or Escape presses that key for a frame; "wait N" runs N
+	/// Carries out one command: A, D, S or M presses that key for a frame, Escape for half a
+	/// second; "wait N" runs N
 	/// seconds; any other word clicks the button on screen whose click sends that function name,
 	/// then runs a frame for the window buttons and half a second for the others.
 	/// </summary>
@@ -47,6 +48,8 @@ public class Player
 		{
 			Host.PressKey(_key);
 			Host.Step();
+			// The back key is a button on a device: it takes the time of a tap guard too.
+			if(_key == KeyCode.Escape) Host.Run(ButtonSeconds);
 		}
 		else
 		{
@@ -72,9 +75,20 @@ public class Player
 		return true;
 	}
 
+	// The buttons a touch can reach: those of the top popup while one is open, else all shown.
 	static IEnumerable<UIButtonMessage> Buttons()
 	{
-		return Host.Objects.Select(x => x.GetComponent<UIButtonMessage>()).Where(x => x != null && IsShown(x.gameObject));
+		IEnumerable<UIButtonMessage> _buttons = Host.Objects.Select(x => x.GetComponent<UIButtonMessage>()).Where(x => x != null && IsShown(x.gameObject));
+		if(Host.CurrentScene != "Game" || ZALLELINPopupManager.Instance == null || !ZALLELINPopupManager.Instance.IsActivePopup()) return _buttons;
+		PopupType _top = ZALLELINPopupManager.Instance.GetCurrentPopupType();
+		string _panel = _top == PopupType.Static ? "Panel Continue" : Scenes.PopupName(_top) + "(Clone)";
+		return _buttons.Where(x => IsUnder(x.gameObject, _panel)).ToList();
+	}
+
+	static bool IsUnder(GameObject _inputObject, string _inputPanel)
+	{
+		for(Transform t = _inputObject.transform; t != null; t = t.parent) if(t.gameObject.name == _inputPanel) return true;
+		return false;
 	}
 
 	public static string Describe()

@@ -36,8 +36,14 @@ public static class Scenes
 		foreach(PopupType _type in Enum.GetValues(typeof(PopupType)).Cast<PopupType>().Where(x => x != PopupType.Static))
 		{
 			PopupType _popup = _type;
-			Host.RegisterPrefab("Prefabs/PopUp/" + ((int)_type).ToString("00") + "_" + _type, () => BuildPopup(_popup));
+			Host.RegisterPrefab("Prefabs/PopUp/" + PopupName(_type), () => BuildPopup(_popup));
 		}
+	}
+
+	// Named so that loading the folder in name order gives the PopupType order.
+	public static string PopupName(PopupType _inputType)
+	{
+		return ((int)_inputType).ToString("00") + "_" + _inputType;
 	}
 
 	#region Helpers
@@ -327,7 +333,7 @@ public static class Scenes
 
 	static GameObject BuildPopup(PopupType _inputType)
 	{
-		GameObject _popup = Obj("Popup_" + _inputType);
+		GameObject _popup = Obj(PopupName(_inputType));
 		switch(_inputType)
 		{
 		case PopupType.Shop:

@@ -329,12 +329,12 @@ public class JobTests
 		Play _play = Play.AtTitle();
 		_play.Do("Escape");
 		Assert.Contains("popups: Quit", _play.Screen);
-		_play.Do("Escape", "wait 0.5");
+		_play.Do("Escape");
 		Assert.DoesNotContain("popups:", _play.Screen);
 		_play.Lose(3);
-		_play.Do("Escape", "wait 0.5");
+		_play.Do("Escape");
 		Assert.Contains("[Result]", _play.Screen);
-		_play.Do("Escape", "wait 0.5");
+		_play.Do("Escape");
 		Assert.Contains("[Title]", _play.Screen);
 		_play.Do("Escape", "ClickBtnYesOnQuit");
 		Assert.True(_play.Player.IsQuit);
@@ -366,7 +366,7 @@ public class JobTests
 		Assert.Contains("no ad shown for Interstitial", _play.Log.ToString());
 
 		BrivaNixBill.Instance.SetPaidForTest();
-		_play.Do("wait 0.5", "ClickBtnSettingTitle", "ClickBtnRestoreIAP");
+		_play.Do("ClickBtnSettingTitle", "ClickBtnRestoreIAP");
 		Assert.True(ZALLELINAdsManager.Instance.IsRemoveAds);
 	}
 
