@@ -139,7 +139,6 @@ namespace UnityEngine
 			}
 			// Unity stops the coroutines of objects that go inactive.
 			foreach(MonoBehaviour _mb in _inputObject.GetComponentsInChildren<MonoBehaviour>()) StopCoroutines(_mb, null);
-			foreach(MonoBehaviour _mb in _inputObject._components.OfType<MonoBehaviour>()) StopCoroutines(_mb, null);
 		}
 
 		static void AwakePending()

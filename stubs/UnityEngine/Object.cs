@@ -22,7 +22,7 @@ namespace UnityEngine
 		}
 
 		public static bool operator !=(Object _inputA, Object _inputB) { return !(_inputA == _inputB); }
-		public override bool Equals(object _inputOther) { return _inputOther is Object _o ? this == _o : (_inputOther == null && _destroyed); }
+		public override bool Equals(object _inputOther) { return ReferenceEquals(this, _inputOther); }
 		public override int GetHashCode() { return base.GetHashCode(); }
 		public override string ToString() { return name; }
 
