@@ -28,7 +28,7 @@ public class Player
 	public bool IsQuit { get { return Host.QuitRequested; } }
 
 	/// <summary>
-	/// Carries out one command: A, D, S or M presses that key for a frame, Escape for half a
+	/// Carries out one command: A, D or S presses that key for a frame, M and Escape for half a
 	/// second; "wait N" runs N
 	/// seconds; any other word clicks the button on screen whose click sends that function name,
 	/// then runs a frame for the window buttons and half a second for the others.
@@ -48,8 +48,8 @@ public class Player
 		{
 			Host.PressKey(_key);
 			Host.Step();
-			// The back key is a button on a device: it takes the time of a tap guard too.
-			if(_key == KeyCode.Escape) Host.Run(ButtonSeconds);
+			// The back key and M click guarded buttons: they take the time of the tap guard too.
+			if(_key == KeyCode.Escape || _key == KeyCode.M) Host.Run(ButtonSeconds);
 		}
 		else
 		{
