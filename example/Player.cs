@@ -67,12 +67,8 @@ public class Player
 	static bool IsShown(GameObject _inputObject)
 	{
 		if(_inputObject == null || !_inputObject.activeInHierarchy) return false;
-		for(Transform t = _inputObject.transform; t != null; t = t.parent)
-		{
-			if(t.gameObject.name == "Panel Continue" && UIContinueBase.Instance.GetState() != UIContinueBase.StateType.Show) return false;
-			if(t.gameObject.name == "Panel Game" && UIManager.Instance.GetCurrentUI() != GameUI.Game) return false;
-		}
-		return true;
+		if(IsUnder(_inputObject, "Panel Continue") && UIContinueBase.Instance.GetState() != UIContinueBase.StateType.Show) return false;
+		return !IsUnder(_inputObject, "Panel Game") || UIManager.Instance.GetCurrentUI() == GameUI.Game;
 	}
 
 	// The buttons a touch can reach: those of the top popup while one is open, else all shown.

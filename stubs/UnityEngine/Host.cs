@@ -22,6 +22,7 @@ namespace UnityEngine
 		static readonly List<Tuple<MonoBehaviour, string, long>> _invokes = new List<Tuple<MonoBehaviour, string, long>>();
 		static readonly Dictionary<string, Action> _scenes = new Dictionary<string, Action>();
 		static readonly Dictionary<string, Func<GameObject>> _prefabs = new Dictionary<string, Func<GameObject>>();
+		static readonly Dictionary<(Type, string), MethodInfo> _methods = new Dictionary<(Type, string), MethodInfo>();
 		internal static readonly HashSet<KeyCode> _keys = new HashSet<KeyCode>();
 		static int _prefabDepth;
 		static int _suspend;
@@ -36,7 +37,7 @@ namespace UnityEngine
 		// Empties the engine: every object, clock, registration, PlayerPrefs and the random seed.
 		public static void Reset(int _inputSeed = 1)
 		{
-			foreach(GameObject _go in _objects.ToArray()) if(_go.transform.parent == null) DestroyObject(_go);
+			DestroyScene();
 			_objects.Clear(); _coroutines.Clear(); _invokes.Clear(); _scenes.Clear(); _prefabs.Clear(); _keys.Clear();
 			_time = 0; _frame = 0; _pendingScene = null; CurrentScene = null; QuitRequested = false;
 			Errors.Clear();
@@ -69,12 +70,17 @@ namespace UnityEngine
 		public static void LoadScene(string _inputName)
 		{
 			_pendingScene = null;
-			foreach(GameObject _go in _objects.ToArray()) if(_go.transform.parent == null) DestroyObject(_go);
+			DestroyScene();
 			CurrentScene = _inputName;
 			_suspend++;
 			try { _scenes[_inputName](); }
 			finally { _suspend--; }
 			AwakePending();
+		}
+
+		static void DestroyScene()
+		{
+			foreach(GameObject _go in _objects.ToArray()) if(_go.transform.parent == null) DestroyObject(_go);
 		}
 
 		public static void PressKey(KeyCode _inputKey) { _keys.Add(_inputKey); }
@@ -243,15 +249,18 @@ namespace UnityEngine
 			_inputComponent._destroyed = true;
 		}
 
+		// Looked up once a type and name: Update and Start are called by name every frame.
 		static MethodInfo FindMethod(Type _inputType, string _inputName)
 		{
-			for(Type t = _inputType; t != null && t != typeof(object); t = t.BaseType)
+			MethodInfo _m;
+			if(_methods.TryGetValue((_inputType, _inputName), out _m)) return _m;
+			for(Type t = _inputType; _m == null && t != null && t != typeof(object); t = t.BaseType)
 			{
-				MethodInfo _m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+				_m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
 					.FirstOrDefault(x => x.Name == _inputName && x.GetParameters().Length <= 1);
-				if(_m != null) return _m;
 			}
-			return null;
+			_methods[(_inputType, _inputName)] = _m;
+			return _m;
 		}
 
 		// Calls a method by name; one that takes no argument ignores the value, as Unity's calls by name do.
