@@ -22,7 +22,8 @@ public class Player
 		Scenes.Register(_inputOptions);
 		Host.LoadScene("Opening");
 		Host.Step();
-		if(Host.CurrentScene != "Opening") Host.Step();
+		// A later run goes on to "Game" at once; the title panel it switches on starts a frame later.
+		if(Host.CurrentScene != "Opening") { Host.Step(); Host.Step(); }
 	}
 
 	public bool IsQuit { get { return Host.QuitRequested; } }

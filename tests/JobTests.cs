@@ -32,8 +32,10 @@ public class JobTests
 		_first.Round(12);
 		string _coins = _first.Screen.Split("Label Coin: ")[1].Split('\n')[0];
 
-		Play _second = new Play(new HostOptions { PrefsFile = _file }, "wait 0.1");
+		Play _second = new Play(new HostOptions { PrefsFile = _file });
 		Assert.Contains("[Title]", _second.Screen);
+		Assert.Contains("Label Version: v1.0.2", _second.Screen);
+		Assert.DoesNotContain("Label Age Mark", _second.Screen);
 		Assert.DoesNotContain("sfx_Opening1", _second.Log.ToString());
 		Assert.Contains("Label Coin: " + _coins, _second.Screen);
 		Assert.Equal(12, ZALLELINVarManager.Instance.BestScore);
