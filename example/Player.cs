@@ -22,7 +22,8 @@ public class Player
 		Scenes.Register(_inputOptions);
 		Host.LoadScene("Opening");
 		Host.Step();
-		// A later run goes on to "Game" at once; the title panel it switches on starts a frame later.
+		// A later run goes on to "Game" at once; the title panel that Game's first frame switches on
+		// starts in the frame after (so in Do too).
 		if(Host.CurrentScene != "Opening") { Host.Step(); Host.Step(); }
 	}
 
@@ -61,7 +62,7 @@ public class Player
 			if(_button.functionName == "ClickBtnClose" || _button.functionName == "ClickBtnMin") Host.Step();
 			else Host.Run(ButtonSeconds);
 		}
-		if(Host.CurrentScene != _scene) Host.Step();
+		if(Host.CurrentScene != _scene) { Host.Step(); Host.Step(); }
 		return Describe();
 	}
 
