@@ -22,9 +22,14 @@ public class Player
 		Scenes.Register(_inputOptions);
 		Host.LoadScene("Opening");
 		Host.Step();
-		// A later run goes on to "Game" at once; the title panel that Game's first frame switches on
-		// starts in the frame after (so in Do too).
-		if(Host.CurrentScene != "Opening") { Host.Step(); Host.Step(); }
+		ShowNewScene("Opening");
+	}
+
+	// After a scene change: the new scene's first frame, and the next, where the panels that frame
+	// switched on (the title) start.
+	static void ShowNewScene(string _inputPreviousScene)
+	{
+		if(Host.CurrentScene != _inputPreviousScene) { Host.Step(); Host.Step(); }
 	}
 
 	public bool IsQuit { get { return Host.QuitRequested; } }
@@ -62,7 +67,7 @@ public class Player
 			if(_button.functionName == "ClickBtnClose" || _button.functionName == "ClickBtnMin") Host.Step();
 			else Host.Run(ButtonSeconds);
 		}
-		if(Host.CurrentScene != _scene) { Host.Step(); Host.Step(); }
+		ShowNewScene(_scene);
 		return Describe();
 	}
 
