@@ -65,6 +65,7 @@ public class FeverManager : MonoBehaviour
 		this._preFeverConditionCount 	= 0;
 		this._preFeverScore 			= 0;
 		this._feverCount 				= 0;
+		this._finishedFeverCount 		= 0;
 
 		this.CancelInvoke();
 		StopAllCoroutines();

@@ -582,8 +582,7 @@ public class GameEngine : MonoBehaviour
     // DailyBonus - LogMessage
     private void SetScoreDailyBonus(int _inputScore)
     {
-        // Stores only the last round's score, not a running sum; each round overwrites the
-        // previous value.
+        // The setter adds the score to today's sum.
         ZALLELINVarManager.Instance.TodayScoreSum = _inputScore;
     }
 

@@ -28,14 +28,15 @@ public class ImageChangerForBtn : MonoBehaviour
 
 	public void Init()
 	{
+		StopCoroutine("ChangeImage");
 		this._btn.normalSprite = _defaultStateNormal;
 		this._btn.pressedSprite = _defaultStatePressed;
 	}
 
 	public void Change()
 	{
-		// Each call starts another loop and nothing stops the earlier one, so repeated calls run
-		// several loops at the same time.
+		// A repeated call restarts the one loop.
+		StopCoroutine("ChangeImage");
 		StartCoroutine("ChangeImage");
 	}
 

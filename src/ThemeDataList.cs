@@ -43,8 +43,8 @@ public class ThemeDataList : CSVParser
 		// The flag column is an integer, and any non-zero value counts as true.
 		themeData._isIncludeItem	= System.Convert.ToBoolean(int.Parse(inputData[i++]));
 		themeData._includeItem		= (GameItem)int.Parse(inputData[i++]);
-		themeData._coinItemRadio	= float.Parse(inputData[i++]);
-		themeData._timeItemRadio	= float.Parse(inputData[i++]);
+		themeData._coinItemRadio	= float.Parse(inputData[i++], System.Globalization.CultureInfo.InvariantCulture);
+		themeData._timeItemRadio	= float.Parse(inputData[i++], System.Globalization.CultureInfo.InvariantCulture);
 
 		this._themeDic.Add( themeData._index, themeData );
 	}

@@ -408,10 +408,8 @@ public class UIResultBase : MonoBehaviour
 		switch(_inputType)
 		{
 		case ResultTextType.BEST:
-			// Random.Range on floats can return the maximum, which would index one past the end of
-			// the array; the Korean array is indexed with the English length, so both need the
-			// same size.
-			_randomValue = (int)(Random.Range(0.0f, (float)InGameScriptClass._RESULT_TEXT_BEST.Length));
+			// The Korean array is indexed with the English length, so both need the same size.
+			_randomValue = Random.Range(0, InGameScriptClass._RESULT_TEXT_BEST.Length);
 			if(Application.systemLanguage == SystemLanguage.Korean)
 			{
 				_text = InGameScriptClass._RESULT_TEXT_BEST_KR[_randomValue];
@@ -422,7 +420,7 @@ public class UIResultBase : MonoBehaviour
 			}
 			break;
 		case ResultTextType.TENPLAY:
-			_randomValue = (int)(Random.Range(0.0f, (float)InGameScriptClass._RESULT_TEXT_TEN.Length));
+			_randomValue = Random.Range(0, InGameScriptClass._RESULT_TEXT_TEN.Length);
 			if(Application.systemLanguage == SystemLanguage.Korean)
 			{
 				_text = InGameScriptClass._RESULT_TEXT_TEN_KR[_randomValue];
@@ -433,7 +431,7 @@ public class UIResultBase : MonoBehaviour
 			}
 			break;
 		case ResultTextType.LOW:
-			_randomValue = (int)(Random.Range(0.0f, (float)InGameScriptClass._RESULT_TEXT_LOW.Length));
+			_randomValue = Random.Range(0, InGameScriptClass._RESULT_TEXT_LOW.Length);
 			if(Application.systemLanguage == SystemLanguage.Korean)
 			{
 				_text = InGameScriptClass._RESULT_TEXT_LOW_KR[_randomValue];
@@ -444,7 +442,7 @@ public class UIResultBase : MonoBehaviour
 			}
 			break;
 		default:
-			_randomValue = (int)(Random.Range(0.0f, (float)InGameScriptClass._RESULT_TEXT_DEFAULT.Length));
+			_randomValue = Random.Range(0, InGameScriptClass._RESULT_TEXT_DEFAULT.Length);
 			if(Application.systemLanguage == SystemLanguage.Korean)
 			{
 				_text = InGameScriptClass._RESULT_TEXT_DEFAULT_KR[_randomValue]; 

@@ -63,6 +63,20 @@ public class RuleTests
 		CoinManager.IncreaseCoin(CoinType.BigCoin);
 		Assert.Equal(285, CoinManager.GetCoin());
 		Assert.Equal("285", GameObject.Find("Label Coin").GetComponent<UILabel>().text);
+
+		// A device whose locale writes decimals with a comma reads the same theme ratios.
+		System.Globalization.CultureInfo _culture = System.Globalization.CultureInfo.CurrentCulture;
+		System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+		try
+		{
+			Play.AtTitle().Prefs("Coin", 0).Prefs("SettingThemeIndex", 2);
+			CoinManager.IncreaseCoin(CoinType.BigCoin);
+			Assert.Equal(30, CoinManager.GetCoin());
+		}
+		finally
+		{
+			System.Globalization.CultureInfo.CurrentCulture = _culture;
+		}
 	}
 
 	[Fact]
